@@ -20,6 +20,7 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       public override void Render(AnnContainerMapper mapper, AnnObject annObject)
       {
+         base.Render(mapper, annObject);
       }
    }
 }

@@ -1,4 +1,5 @@
 using Leadtools.Annotations.Core;
+using System.Drawing;
 using System.Drawing.Drawing2D;
 
 namespace Leadtools.Annotations.Rendering
@@ -20,6 +21,13 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       public override void Render(AnnContainerMapper mapper, AnnObject annObject)
       {
+         PointF[] points = AnnRendererUtils.ToPointF(GetRenderPoints(mapper, annObject));
+         if (annObject.Fill != null)
+            using (Brush brush = AnnRendererUtils.CreateBrush(annObject.Fill))
+               RenderingEngine.Context.FillPolygon(brush, points);
+         if (annObject.Stroke != null)
+            using (Pen pen = AnnRendererUtils.CreatePen(annObject.Stroke))
+               RenderingEngine.Context.DrawPolygon(pen, points);
       }
    }
 }

@@ -19,6 +19,7 @@ namespace Leadtools.Annotations.Rendering
 
       public override void Render(AnnContainerMapper mapper, AnnObject annObject)
       {
+         base.Render(mapper, annObject);
       }
    }
 }
