@@ -20,7 +20,7 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       protected override AnnThumbStyle Create()
       {
-         return null;
+         return new AnnEllipseThumbStyle();
       }
 
       /// <summary>
@@ -28,6 +28,7 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       protected override void AddPath(GraphicsPath path, LeadRectD rect)
       {
+         path.AddEllipse(AnnRendererUtils.ToRectangleF(rect));
       }
    }
 }

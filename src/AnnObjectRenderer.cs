@@ -47,6 +47,9 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       public virtual void RenderSelection(AnnContainerMapper mapper, AnnObject annObject)
       {
+         if (_locationsThumbStyle != null)
+            foreach (LeadPointD point in annObject.Points)
+               _locationsThumbStyle.Render(this, mapper, point, null);
       }
 
       /// <summary>

@@ -1,5 +1,4 @@
 using Leadtools.Annotations.Core;
-using System.Drawing;
 using System.Drawing.Drawing2D;
 
 namespace Leadtools.Annotations.Rendering
@@ -21,13 +20,11 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       public override void Render(AnnContainerMapper mapper, AnnObject annObject)
       {
-         PointF[] points = AnnRendererUtils.ToPointF(GetRenderPoints(mapper, annObject));
-         if (annObject.Fill != null)
-            using (Brush brush = AnnRendererUtils.CreateBrush(annObject.Fill))
-               RenderingEngine.Context.FillPolygon(brush, points);
-         if (annObject.Stroke != null)
-            using (Pen pen = AnnRendererUtils.CreatePen(annObject.Stroke))
-               RenderingEngine.Context.DrawPolygon(pen, points);
+         using (GraphicsPath path = new GraphicsPath())
+         {
+            path.AddPolygon(AnnRendererUtils.ToPointF(GetRenderPoints(mapper, annObject)));
+            AnnRendererUtils.FillAndDraw(RenderingEngine.Context, path, annObject.Fill, annObject.Stroke);
+         }
       }
    }
 }

@@ -1,6 +1,7 @@
 using Leadtools.Annotations.Core;
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 
 namespace Leadtools.Annotations.Rendering
 {
@@ -15,6 +16,19 @@ namespace Leadtools.Annotations.Rendering
       public static double Round(double value)
       {
          return Math.Round(value, 4);
+      }
+
+      /// <summary>
+      /// Fills the path with the brush and outlines it with the stroke, each when set.
+      /// </summary>
+      public static void FillAndDraw(Graphics graphics, GraphicsPath path, AnnBrush fill, AnnStroke stroke)
+      {
+         if (fill != null)
+            using (Brush brush = CreateBrush(fill))
+               graphics.FillPath(brush, path);
+         if (stroke != null)
+            using (Pen pen = CreatePen(stroke))
+               graphics.DrawPath(pen, path);
       }
 
       /// <summary>
@@ -39,6 +53,14 @@ namespace Leadtools.Annotations.Rendering
       public static PointF[] ToPointF(LeadPointD[] points)
       {
          return Array.ConvertAll(points, point => new PointF((float)point.X, (float)point.Y));
+      }
+
+      /// <summary>
+      /// The rectangle as a GDI+ rectangle.
+      /// </summary>
+      public static RectangleF ToRectangleF(LeadRectD rect)
+      {
+         return new RectangleF((float)rect.X, (float)rect.Y, (float)rect.Width, (float)rect.Height);
       }
    }
 }

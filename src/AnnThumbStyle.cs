@@ -62,7 +62,12 @@ namespace Leadtools.Annotations.Rendering
       /// <returns>A copy of this AnnThumbStyle.</returns>
       public AnnThumbStyle Clone()
       {
-         return null;
+         AnnThumbStyle thumb = Create();
+         thumb.Size = _size;
+         thumb.Fill = _fill;
+         thumb.Stroke = _stroke;
+         thumb.IsVisible = _isVisible;
+         return thumb;
       }
 
       /// <summary>
@@ -103,7 +108,13 @@ namespace Leadtools.Annotations.Rendering
 
       private LeadSizeD ScaleSize(LeadSizeD size, AnnContainerMapper mapper)
       {
-         return default(LeadSizeD);
+         LeadLengthD length = mapper.ULengthFromP(LeadLengthD.Create(size.Width, size.Height), null);
+         return LeadSizeD.Create(length.Value, length.Width);
+      }
+
+      private static bool HitTest(LeadPointD location, LeadPointD testPoint, double hitTestBuffer, LeadSizeD size)
+      {
+         return System.Math.Abs(testPoint.X - location.X) <= size.Width / 2 + hitTestBuffer && System.Math.Abs(testPoint.Y - location.Y) <= size.Height / 2 + hitTestBuffer;
       }
 
       /// <summary>
@@ -111,7 +122,7 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       public virtual bool RenderHitTest(LeadPointD location, LeadPointD testPoint, double hitTestBuffer, AnnContainerMapper mapper)
       {
-         return true;
+         return HitTest(location, testPoint, hitTestBuffer, ScaleSize(_size, mapper));
       }
 
       /// <summary>
@@ -123,7 +134,7 @@ namespace Leadtools.Annotations.Rendering
       /// <returns>True if the point is inside the thumb, false otherwise.</returns>
       public virtual bool HitTest(LeadPointD location, LeadPointD testPoint, double hitTestBuffer)
       {
-         return true;
+         return HitTest(location, testPoint, hitTestBuffer, _size);
       }
 
       /// <summary>
@@ -135,6 +146,14 @@ namespace Leadtools.Annotations.Rendering
       /// <param name="operations">if you implement fixed-based states please use this and all fixed-based functions, otherwise pass null</param>
       public virtual void Render(IAnnObjectRenderer renderer, AnnContainerMapper mapper, LeadPointD location, AnnFixedStateOperations operations)
       {
+         if (!_isVisible)
+            return;
+         LeadPointD center = mapper.PointFromContainerCoordinates(location);
+         using (GraphicsPath path = new GraphicsPath())
+         {
+            AddPath(path, LeadRectD.Create(center.X - _size.Width / 2, center.Y - _size.Height / 2, _size.Width, _size.Height));
+            AnnRendererUtils.FillAndDraw(renderer.RenderingEngine.Context, path, _fill, _stroke);
+         }
       }
    }
 }

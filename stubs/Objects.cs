@@ -66,6 +66,8 @@ namespace Leadtools.Annotations.Core
 
    public class AnnRubberStampObject : AnnRectangleObject { }
 
+   public class AnnStickyNoteObject : AnnObject { }
+
    public class AnnTextObject : AnnRectangleObject
    {
    }
