@@ -12,7 +12,7 @@ static class Program
 {
    static T Box<T>(double x, double y, string fill, bool selected = false) where T : AnnRectangleObject, new()
    {
-      return new T { Rect = LeadRectD.Create(x, y, 1.6, 1), Fill = new AnnBrush { Color = fill }, Stroke = new AnnStroke { Color = "Black", Width = 2 }, IsSelected = selected };
+      return new T { Rect = LeadRectD.Create(x, y, 1.6, 1), Fill = fill == null ? null : new AnnBrush { Color = fill }, Stroke = new AnnStroke { Color = "Black", Width = 2 }, IsSelected = selected };
    }
 
    static void Main(string[] args)
@@ -29,6 +29,28 @@ static class Program
          engine.Renderers[typeof(AnnStickyNoteObject)] = new AnnStickyNoteObjectRenderer();
          AnnStickyNoteObject note = new AnnStickyNoteObject { Fill = new AnnBrush { Color = "Yellow" }, Stroke = new AnnStroke { Color = "Black", Width = 1 }, IsSelected = true };
          note.Points.Add(LeadPointD.Create(0.2, 1.5));
+         engine.Renderers[typeof(AnnTextObject)] = new AnnTextObjectRenderer();
+         engine.Renderers[typeof(AnnTextPointerObject)] = new AnnTextPointerObjectRenderer();
+         engine.Renderers[typeof(AnnStampObject)] = new AnnStampObjectRenderer();
+         engine.Renderers[typeof(AnnNoteObject)] = new AnnNoteObjectRenderer();
+         engine.Renderers[typeof(AnnTextRollupObject)] = new AnnTextRollupObjectRenderer();
+         AnnTextObject wrapped = Box<AnnTextObject>(2.2, 1.5, "White");
+         wrapped.Text = "A text wrapped by word inside its bounds";
+         AnnTextObject rotated = Box<AnnTextObject>(4.2, 1.5, "White");
+         rotated.Text = "Turned 90";
+         rotated.TextRotate = AnnTextRotate.Rotate90;
+         AnnTextPointerObject pointer = Box<AnnTextPointerObject>(6.2, 1.5, "LightYellow");
+         pointer.Text = "Pointer";
+         pointer.PointerPosition = LeadPointD.Create(7.6, 2.9);
+         AnnStampObject stamp = Box<AnnStampObject>(0.2, 3.2, null);
+         stamp.Text = "Stamp";
+         stamp.Picture = new Bitmap(40, 40);
+         using (Graphics picture = Graphics.FromImage(stamp.Picture))
+            picture.FillEllipse(Brushes.Red, 0, 0, 40, 40);
+         AnnNoteObject note2 = Box<AnnNoteObject>(2.2, 3.2, "LightYellow");
+         note2.Text = "A note";
+         AnnTextRollupObject rollup = Box<AnnTextRollupObject>(4.2, 3.2, "Wheat");
+         rollup.Text = "A collapsed rollup keeps one line";
          List<AnnObject> objects = new List<AnnObject>
          {
             Box<AnnRectangleObject>(0.2, 0.2, "LightBlue", true),
@@ -36,6 +58,12 @@ static class Program
             Box<AnnMediaObject>(4.2, 0.2, "LightGreen"),
             Box<AnnRubberStampObject>(6.2, 0.2, "Orange"),
             note,
+            wrapped,
+            rotated,
+            pointer,
+            stamp,
+            note2,
+            rollup,
          };
          engine.Render(new AnnContainerMapper(100, 1), objects);
          bitmap.Save(args[0], ImageFormat.Png);

@@ -1,6 +1,7 @@
 using Leadtools.Annotations.Core;
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Drawing.Drawing2D;
 
 namespace Leadtools.Annotations.Rendering
@@ -45,6 +46,15 @@ namespace Leadtools.Annotations.Rendering
       public static Brush CreateBrush(AnnBrush brush)
       {
          return new SolidBrush(AnnObjectRenderer.ConvertToGdiPlusColor(brush.Color));
+      }
+
+      /// <summary>
+      /// The smallest rectangle that holds the points.
+      /// </summary>
+      public static LeadRectD GetBounds(LeadPointD[] points)
+      {
+         double left = points.Min(point => point.X), top = points.Min(point => point.Y);
+         return LeadRectD.Create(left, top, points.Max(point => point.X) - left, points.Max(point => point.Y) - top);
       }
 
       /// <summary>

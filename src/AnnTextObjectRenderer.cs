@@ -1,5 +1,6 @@
 using Leadtools.Annotations.Core;
 using Leadtools;
+using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
@@ -12,8 +13,7 @@ namespace Leadtools.Annotations.Rendering
    public class AnnTextObjectRenderer : AnnRectangleObjectRenderer
    {
       /// <summary>
-      /// Backing fields start as flip true and fixed padding false. The properties below do not
-      /// read them.
+      /// Backing fields start as flip true and fixed padding false.
       /// </summary>
       private bool _flipReverseText = true;
       private bool _fixedPadding = false;
@@ -28,21 +28,25 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       public virtual bool FlipReverseText
       {
-         // The getter always returns true, whatever was set.
-         get { return true; }
-         set { }
+         get { return _flipReverseText; }
+         set { _flipReverseText = value; }
       }
 
+      /// <summary>
+      /// True when Padding is in pixels; false when it is in container units, scaled by the mapper.
+      /// </summary>
       public bool FixedPadding
       {
-         // The getter always returns true, whatever was set.
-         get { return true; }
-         set { }
+         get { return _fixedPadding; }
+         set { _fixedPadding = value; }
       }
 
+      /// <summary>
+      /// The format that lays the lines out, aligned as the object says.
+      /// </summary>
       internal virtual StringFormat CreateStringFormat(AnnTextObject annTextObject)
       {
-         return null;
+         return new StringFormat { Alignment = (StringAlignment)annTextObject.HorizontalAlignment };
       }
 
       /// <summary>
@@ -51,12 +55,20 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       internal virtual LeadSizeD GetTextSize(Graphics g, AnnContainerMapper mapper, string text, AnnFont textFont, AnnFixedStateOperations operations, LeadSizeD layoutArea, StringFormat format)
       {
-         return default(LeadSizeD);
+         AnnFont annFont = mapper != null ? mapper.FontFromContainerCoordinates(textFont) : textFont;
+         using (Font font = new Font(annFont.FontFamilyName, (float)annFont.FontSize))
+         {
+            SizeF size = g.MeasureString(text, font, new SizeF((float)layoutArea.Width, (float)layoutArea.Height), format);
+            return LeadSizeD.Create(size.Width, size.Height);
+         }
       }
 
+      /// <summary>
+      /// The height in pixels of the text in a font already scaled to pixels.
+      /// </summary>
       private int GetTextHeight(string text, AnnFont font, AnnRenderingEngine engine)
       {
-         return 0;
+         return (int)Math.Ceiling(GetTextSize(engine.Context, null, text, font, null, LeadSizeD.Create(float.MaxValue, float.MaxValue), null).Height);
       }
       /// <summary>
       /// Calculates the text size that will be needed to draw the text.
@@ -67,7 +79,9 @@ namespace Leadtools.Annotations.Rendering
       /// <returns>The size that the text with the specified parameters will occupy if it is drawn.</returns>
       public virtual LeadSizeD GetTextSize(string text, AnnFont annFont, LeadSizeD layoutArea)
       {
-         return default(LeadSizeD);
+         using (Bitmap bitmap = new Bitmap(1, 1))
+         using (Graphics graphics = Graphics.FromImage(bitmap))
+            return GetTextSize(graphics, null, text, annFont, null, layoutArea, null);
       }
 
       /// <summary>
@@ -75,20 +89,62 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       private static LeadMatrix CreateRotateTransform(AnnTextRotate textRotate, LeadPointD center)
       {
-         return default(LeadMatrix);
+         double angle = (int)textRotate * Math.PI / 180, cos = Math.Cos(angle), sin = Math.Sin(angle);
+         return new LeadMatrix(cos, sin, -sin, cos, center.X - center.X * cos + center.Y * sin, center.Y - center.X * sin - center.Y * cos);
       }
 
       /// <summary>
       /// Places a measured text block inside bounds, using the alignment, padding and clip
-      /// rectangle passed in.
+      /// rectangle passed in. The block is no larger than layoutRect.
       /// </summary>
       private static LeadRectD GetAlignedTextRect(LeadSizeD textSize, LeadRectD bounds, AnnHorizontalAlignment horizontalAlignment, AnnVerticalAlignment verticalAlignment, AnnThickness padding, LeadRectD clipRect, LeadRectD layoutRect)
       {
-         return default(LeadRectD);
+         double width = Math.Min(textSize.Width, layoutRect.Width), height = Math.Min(textSize.Height, layoutRect.Height);
+         // Left and top give 0, centre 1 and right and bottom 2 halves of the free room.
+         double x = bounds.X + padding.Left + (bounds.Width - padding.Left - padding.Right - width) * (int)horizontalAlignment / 2;
+         double y = bounds.Y + padding.Top + (bounds.Height - padding.Top - padding.Bottom - height) * (int)verticalAlignment / 2;
+         double left = Math.Max(x, clipRect.X), top = Math.Max(y, clipRect.Y);
+         return LeadRectD.Create(left, top, Math.Min(x + width, clipRect.Right) - left, Math.Min(y + height, clipRect.Bottom) - top);
       }
 
+      /// <summary>
+      /// Draws the rectangle, then the text wrapped, aligned and turned within its bounds.
+      /// </summary>
       public override void Render(AnnContainerMapper mapper, AnnObject annObject)
       {
+         base.Render(mapper, annObject);
+         AnnTextObject textObject = (AnnTextObject)annObject;
+         LeadPointD[] points = GetRenderPoints(mapper, annObject);
+         LeadRectD bounds = AnnRendererUtils.GetBounds(points);
+         LeadPointD center = LeadPointD.Create(bounds.X + bounds.Width / 2, bounds.Y + bounds.Height / 2);
+         AnnTextRotate textRotate = textObject.TextRotate;
+         bool sideways = textRotate == AnnTextRotate.Rotate90 || textRotate == AnnTextRotate.Rotate270;
+         // Sideways text whose bounds run backwards would read upside down: turn it 180 more.
+         if (sideways && FlipReverseText && points[0].X > points[1].X)
+            textRotate = textRotate == AnnTextRotate.Rotate90 ? AnnTextRotate.Rotate270 : AnnTextRotate.Rotate90;
+         // The box the text is laid out in: the bounds, turned about their centre when sideways.
+         LeadRectD box = sideways ? LeadRectD.Create(center.X - bounds.Height / 2, center.Y - bounds.Width / 2, bounds.Height, bounds.Width) : bounds;
+         double scale = FixedPadding ? 1 : mapper.LengthFromContainerCoordinates(1);
+         AnnThickness padding = new AnnThickness { Left = textObject.Padding.Left * scale, Top = textObject.Padding.Top * scale, Right = textObject.Padding.Right * scale, Bottom = textObject.Padding.Bottom * scale };
+         LeadRectD layoutRect = LeadRectD.Create(box.X + padding.Left, box.Y + padding.Top, box.Width - padding.Left - padding.Right, box.Height - padding.Top - padding.Bottom);
+         AnnFont annFont = mapper.FontFromContainerCoordinates(textObject.Font);
+         Graphics graphics = RenderingEngine.Context;
+         using (StringFormat format = CreateStringFormat(textObject))
+         using (Font font = new Font(annFont.FontFamilyName, (float)annFont.FontSize))
+         using (Brush brush = AnnRendererUtils.CreateBrush(textObject.TextForeground))
+         {
+            string[] lines = (format.FormatFlags & StringFormatFlags.NoWrap) != 0 ? new[] { textObject.Text } : GetWrappedLines(textObject.Text, layoutRect, annFont, RenderingEngine, textObject, mapper);
+            // The lines are wrapped already: GDI+ must not wrap them again.
+            format.FormatFlags |= StringFormatFlags.NoWrap;
+            string text = string.Join("\n", lines);
+            LeadSizeD textSize = GetTextSize(graphics, mapper, text, textObject.Font, null, LeadSizeD.Create(layoutRect.Width, layoutRect.Height), format);
+            LeadRectD textRect = GetAlignedTextRect(textSize, box, textObject.HorizontalAlignment, textObject.VerticalAlignment, padding, box, layoutRect);
+            LeadMatrix matrix = CreateRotateTransform(textRotate, center);
+            GraphicsState state = graphics.Save();
+            graphics.MultiplyTransform(new Matrix((float)matrix.M11, (float)matrix.M12, (float)matrix.M21, (float)matrix.M22, (float)matrix.OffsetX, (float)matrix.OffsetY));
+            graphics.DrawString(text, font, brush, AnnRendererUtils.ToRectangleF(textRect), format);
+            graphics.Restore(state);
+         }
       }
 
       /// <summary>
@@ -96,20 +152,60 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       private void SplitLinesByWord(string text, LeadRectD bounds, AnnFont font, AnnRenderingEngine engine, List<string> lines, AnnTextObject textObject, AnnContainerMapper mapper)
       {
+         string line = string.Empty;
+         foreach (string word in text.Split(' '))
+         {
+            string longer = line.Length == 0 ? word : line + " " + word;
+            if (line.Length == 0 || GetTextWidth(longer, bounds, textObject, engine, mapper) <= bounds.Width)
+               line = longer;
+            else
+            {
+               lines.Add(line);
+               line = word;
+            }
+            // A word wider than the bounds is split by character; its last piece goes on.
+            if (GetTextWidth(line, bounds, textObject, engine, mapper) > bounds.Width)
+            {
+               SplitLinesByCharacter(line, bounds, font, engine, lines, textObject, mapper);
+               line = lines[lines.Count - 1];
+               lines.RemoveAt(lines.Count - 1);
+            }
+         }
+         lines.Add(line);
       }
 
       private void SplitLinesByCharacter(string text, LeadRectD bounds, AnnFont font, AnnRenderingEngine engine, List<string> lines, AnnTextObject textObject, AnnContainerMapper mapper)
       {
+         string line = string.Empty;
+         foreach (char character in text)
+         {
+            if (line.Length > 0 && GetTextWidth(line + character, bounds, textObject, engine, mapper) > bounds.Width)
+            {
+               lines.Add(line);
+               line = string.Empty;
+            }
+            line += character;
+         }
+         lines.Add(line);
       }
 
       private double GetTextWidth(string text, LeadRectD bounds, AnnTextObject textObject, AnnRenderingEngine engine, AnnContainerMapper mapper)
       {
-         return 0;
+         using (StringFormat format = CreateStringFormat(textObject))
+            return GetTextSize(engine.Context, mapper, text, textObject.Font, null, LeadSizeD.Create(float.MaxValue, bounds.Height), format).Width;
       }
 
+      /// <summary>
+      /// The text's lines wrapped to the width of bounds, as many as fit its height (at least one).
+      /// </summary>
       private string[] GetWrappedLines(string text, LeadRectD bounds, AnnFont font, AnnRenderingEngine engine, AnnTextObject textObject, AnnContainerMapper mapper)
       {
-         return null;
+         List<string> lines = new List<string>();
+         foreach (string paragraph in text.Split('\n'))
+            SplitLinesByWord(paragraph, bounds, font, engine, lines, textObject, mapper);
+         int lineHeight = GetTextHeight(lines[0], font, engine);
+         int fit = lineHeight > 0 ? Math.Max(1, (int)(bounds.Height / lineHeight)) : lines.Count;
+         return lines.GetRange(0, Math.Min(fit, lines.Count)).ToArray();
       }
    }
 }

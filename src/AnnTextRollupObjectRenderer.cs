@@ -22,7 +22,10 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       internal override StringFormat CreateStringFormat(AnnTextObject annTextObject)
       {
-         return null;
+         StringFormat format = base.CreateStringFormat(annTextObject);
+         format.FormatFlags |= StringFormatFlags.NoWrap;
+         format.Trimming = StringTrimming.EllipsisCharacter;
+         return format;
       }
 
       /// <summary>
@@ -30,7 +33,14 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       public override LeadPointD[] GetRenderPoints(AnnContainerMapper mapper, AnnObject annObject)
       {
-         return null;
+         LeadPointD[] points = base.GetRenderPoints(mapper, annObject);
+         AnnTextRollupObject rollup = (AnnTextRollupObject)annObject;
+         if (rollup.Expanded)
+            return points;
+         // Collapsed: the top strip, one text line high.
+         using (StringFormat format = CreateStringFormat(rollup))
+            points[2].Y = points[3].Y = points[0].Y + GetTextSize(RenderingEngine.Context, mapper, rollup.Text, rollup.Font, null, LeadSizeD.Create(float.MaxValue, float.MaxValue), format).Height;
+         return points;
       }
    }
 }

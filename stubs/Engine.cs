@@ -31,6 +31,8 @@ namespace Leadtools.Annotations.Core
       // Pixels per container unit.
       double Scale { get { return new AnnUnitConverter((AnnLinearUnit)UnitsOfMeasure, AnnLinearUnit.Inch).Convert(1) * Dpi * Zoom; } }
 
+      public double LengthFromContainerCoordinates(double length) { return length * Scale; }
+      public AnnFont FontFromContainerCoordinates(AnnFont font) { return new AnnFont { FontFamilyName = font.FontFamilyName, FontSize = font.FontSize * Zoom }; }
       public LeadPointD PointFromContainerCoordinates(LeadPointD point) { return LeadPointD.Create(point.X * Scale, point.Y * Scale); }
       public LeadPointD[] PointsFromContainerCoordinates(LeadPointD[] points) { return Array.ConvertAll(points, PointFromContainerCoordinates); }
       public LeadLengthD PixelsFromU(LeadLengthD length, AnnFixedStateOperations operations) { return LeadLengthD.Create(length.Value * Scale, length.Width * Scale); }

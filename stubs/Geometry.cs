@@ -37,5 +37,16 @@ namespace Leadtools
 
    public struct LeadMatrix
    {
+      public LeadMatrix(double m11, double m12, double m21, double m22, double offsetX, double offsetY) : this()
+      {
+         M11 = m11; M12 = m12; M21 = m21; M22 = m22; OffsetX = offsetX; OffsetY = offsetY;
+      }
+
+      public double M11 { get; }
+      public double M12 { get; }
+      public double M21 { get; }
+      public double M22 { get; }
+      public double OffsetX { get; }
+      public double OffsetY { get; }
    }
 }

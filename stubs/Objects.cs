@@ -16,6 +16,8 @@ namespace Leadtools.Annotations.Core
 
    public class AnnFont
    {
+      public string FontFamilyName { get; set; }
+      public double FontSize { get; set; }
    }
 
    public class AnnLabel
@@ -24,13 +26,17 @@ namespace Leadtools.Annotations.Core
 
    public class AnnThickness
    {
+      public double Left { get; set; }
+      public double Top { get; set; }
+      public double Right { get; set; }
+      public double Bottom { get; set; }
    }
 
    public enum AnnHorizontalAlignment { Left, Center, Right }
 
    public enum AnnVerticalAlignment { Top, Center, Bottom }
 
-   public enum AnnTextRotate { Rotate0, Rotate90, Rotate180, Rotate270 }
+   public enum AnnTextRotate { Rotate0 = 0, Rotate90 = 90, Rotate180 = 180, Rotate270 = 270 }
 
    public class AnnHLStyle
    {
@@ -70,6 +76,30 @@ namespace Leadtools.Annotations.Core
 
    public class AnnTextObject : AnnRectangleObject
    {
+      public string Text { get; set; } = string.Empty;
+      public AnnFont Font { get; set; } = new AnnFont { FontFamilyName = "DejaVu Sans", FontSize = 12 };
+      public AnnBrush TextForeground { get; set; } = new AnnBrush { Color = "Black" };
+      public AnnHorizontalAlignment HorizontalAlignment { get; set; }
+      public AnnVerticalAlignment VerticalAlignment { get; set; }
+      public AnnThickness Padding { get; set; } = new AnnThickness();
+      public AnnTextRotate TextRotate { get; set; }
+   }
+
+   public class AnnTextPointerObject : AnnTextObject
+   {
+      public LeadPointD PointerPosition { get; set; }
+   }
+
+   public class AnnStampObject : AnnTextObject
+   {
+      public System.Drawing.Image Picture { get; set; }
+   }
+
+   public class AnnNoteObject : AnnTextObject { }
+
+   public class AnnTextRollupObject : AnnNoteObject
+   {
+      public bool Expanded { get; set; }
    }
 
    public class AnnTextReviewObject : AnnObject

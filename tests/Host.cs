@@ -22,4 +22,14 @@ static class Host
    {
       return bitmap.GetPixel(x, y).ToArgb();
    }
+
+   // True when a pixel of the region is dark, as text is.
+   public static bool Ink(this Bitmap bitmap, int x, int y, int width, int height)
+   {
+      for (int i = x; i < x + width; i++)
+         for (int j = y; j < y + height; j++)
+            if (bitmap.GetPixel(i, j).GetBrightness() < 0.5f)
+               return true;
+      return false;
+   }
 }
