@@ -15,6 +15,14 @@ static class Program
       return new T { Rect = LeadRectD.Create(x, y, 1.6, 1), Fill = fill == null ? null : new AnnBrush { Color = fill }, Stroke = new AnnStroke { Color = "Black", Width = 2 }, IsSelected = selected };
    }
 
+   static T Marks<T>(double x, string fill, bool selected) where T : AnnTextReviewObject, new()
+   {
+      T marks = new T { Fill = fill == null ? null : new AnnBrush { Color = fill }, Stroke = new AnnStroke { Color = "Red", Width = 1 }, Opacity = 0.5, IsSelected = selected };
+      marks.Rects.Add(LeadRectD.Create(x, 4.7, 1.6, 0.25));
+      marks.Rects.Add(LeadRectD.Create(x, 5.1, 1.1, 0.25));
+      return marks;
+   }
+
    static void Main(string[] args)
    {
       using (Bitmap bitmap = new Bitmap(800, 600))
@@ -51,6 +59,10 @@ static class Program
          note2.Text = "A note";
          AnnTextRollupObject rollup = Box<AnnTextRollupObject>(4.2, 3.2, "Wheat");
          rollup.Text = "A collapsed rollup keeps one line";
+         engine.Renderers[typeof(AnnTextHiliteObject)] = new AnnTextHiliteObjectRenderer();
+         engine.Renderers[typeof(AnnTextRedactionObject)] = new AnnTextRedactionObjectRenderer();
+         engine.Renderers[typeof(AnnTextStrikeoutObject)] = new AnnTextStrikeoutObjectRenderer { Thickness = 2 };
+         engine.Renderers[typeof(AnnTextUnderlineObject)] = new AnnTextUnderlineObjectRenderer { Thickness = 2 };
          List<AnnObject> objects = new List<AnnObject>
          {
             Box<AnnRectangleObject>(0.2, 0.2, "LightBlue", true),
@@ -64,6 +76,10 @@ static class Program
             stamp,
             note2,
             rollup,
+            Marks<AnnTextHiliteObject>(0.2, "Yellow", true),
+            Marks<AnnTextRedactionObject>(2.2, "Black", false),
+            Marks<AnnTextStrikeoutObject>(4.2, null, false),
+            Marks<AnnTextUnderlineObject>(6.2, null, false),
          };
          engine.Render(new AnnContainerMapper(100, 1), objects);
          bitmap.Save(args[0], ImageFormat.Png);

@@ -18,11 +18,14 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       private void FillRect(Graphics graphics, Brush brush, LeadRectD rect, float opacity)
       {
+         using (Brush seeThrough = new SolidBrush(Color.FromArgb((int)(opacity * 255), ((SolidBrush)brush).Color)))
+            graphics.FillRectangle(seeThrough, AnnRendererUtils.ToRectangleF(rect));
       }
 
       protected override void RenderShape(AnnContainerMapper mapper, AnnTextReviewObject annTextReviewObject, Graphics context, LeadRectD rect)
       {
-
+         using (Brush brush = AnnRendererUtils.CreateBrush(annTextReviewObject.Fill))
+            FillRect(context, brush, rect, (float)annTextReviewObject.Opacity);
       }
    }
 }

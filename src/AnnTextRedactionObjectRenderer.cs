@@ -11,7 +11,8 @@ namespace Leadtools.Annotations.Rendering
    {
       protected override void RenderShape(AnnContainerMapper mapper, AnnTextReviewObject annTextReviewObject, Graphics context, LeadRectD rect)
       {
-
+         using (Brush brush = AnnRendererUtils.CreateBrush(annTextReviewObject.Fill))
+            context.FillRectangle(brush, AnnRendererUtils.ToRectangleF(rect));
       }
 
       public AnnTextRedactionObjectRenderer()

@@ -21,14 +21,23 @@ namespace Leadtools.Annotations.Rendering
 
       public override void Render(AnnContainerMapper mapper, AnnObject annObject)
       {
+         RenderContent(mapper, annObject, new AnnFixedStateOperations(RenderingEngine.Context));
       }
 
+      /// <summary>
+      /// Outlines each rectangle with the object's stroke.
+      /// </summary>
       public override void RenderSelection(AnnContainerMapper mapper, AnnObject annObject)
       {
+         using (Pen pen = AnnRendererUtils.CreatePen(annObject.Stroke))
+            foreach (LeadRectD rect in GetRenderRects(mapper, annObject))
+               RenderingEngine.Context.DrawRectangle(pen, (float)rect.X, (float)rect.Y, (float)rect.Width, (float)rect.Height);
       }
 
       public override void RenderContent(AnnContainerMapper mapper, AnnObject annObject, AnnFixedStateOperations operations)
       {
+         foreach (LeadRectD rect in GetRenderRects(mapper, annObject))
+            RenderShape(mapper, (AnnTextReviewObject)annObject, operations.Graphics, rect);
       }
 
       /// <summary>
@@ -37,7 +46,7 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       private static LeadRectD[] GetRenderRects(AnnContainerMapper mapper, AnnObject annObject)
       {
-         return null;
+         return ((AnnTextReviewObject)annObject).Rects.ConvertAll(mapper.RectFromContainerCoordinates).ToArray();
       }
    }
 }

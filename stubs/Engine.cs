@@ -34,6 +34,7 @@ namespace Leadtools.Annotations.Core
       public double LengthFromContainerCoordinates(double length) { return length * Scale; }
       public AnnFont FontFromContainerCoordinates(AnnFont font) { return new AnnFont { FontFamilyName = font.FontFamilyName, FontSize = font.FontSize * Zoom }; }
       public LeadPointD PointFromContainerCoordinates(LeadPointD point) { return LeadPointD.Create(point.X * Scale, point.Y * Scale); }
+      public LeadRectD RectFromContainerCoordinates(LeadRectD rect) { return LeadRectD.Create(rect.X * Scale, rect.Y * Scale, rect.Width * Scale, rect.Height * Scale); }
       public LeadPointD[] PointsFromContainerCoordinates(LeadPointD[] points) { return Array.ConvertAll(points, PointFromContainerCoordinates); }
       public LeadLengthD PixelsFromU(LeadLengthD length, AnnFixedStateOperations operations) { return LeadLengthD.Create(length.Value * Scale, length.Width * Scale); }
       public LeadLengthD ULengthFromP(LeadLengthD length, AnnFixedStateOperations operations) { return LeadLengthD.Create(length.Value / Scale, length.Width / Scale); }

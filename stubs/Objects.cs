@@ -104,7 +104,17 @@ namespace Leadtools.Annotations.Core
 
    public class AnnTextReviewObject : AnnObject
    {
+      public List<LeadRectD> Rects { get; } = new List<LeadRectD>();
+      public double Opacity { get; set; } = 1;
    }
+
+   public class AnnTextHiliteObject : AnnTextReviewObject { }
+
+   public class AnnTextRedactionObject : AnnTextReviewObject { }
+
+   public class AnnTextStrikeoutObject : AnnTextReviewObject { }
+
+   public class AnnTextUnderlineObject : AnnTextReviewObject { }
 
    public class AnnPolyRulerObject : AnnObject
    {
