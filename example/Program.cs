@@ -63,6 +63,16 @@ static class Program
          engine.Renderers[typeof(AnnTextRedactionObject)] = new AnnTextRedactionObjectRenderer();
          engine.Renderers[typeof(AnnTextStrikeoutObject)] = new AnnTextStrikeoutObjectRenderer { Thickness = 2 };
          engine.Renderers[typeof(AnnTextUnderlineObject)] = new AnnTextUnderlineObjectRenderer { Thickness = 2 };
+         engine.Renderers[typeof(AnnPolyRulerObject)] = new AnnPolyRulerObjectRenderer();
+         engine.Renderers[typeof(AnnProtractorObject)] = new AnnProtractorObjectRenderer();
+         // Ticks every 2 mm over a container in inches; every fourth tick long (interval style 6).
+         AnnPolyRulerObject ruler = new AnnPolyRulerObject { Stroke = new AnnStroke { Color = "Blue", Width = 2 }, MeasurementUnit = AnnUnit.Millimeter, TickMarksLength = LeadLengthD.Create(8, 2 / 25.4), GaugeLength = LeadLengthD.Create(0.12, 0.12) };
+         ruler.HLStyles[(int)AnnPolyRulerObject.AnnPolyRulerObjectHLStyle.TickMarkInterval6].StyleIsOff = false;
+         ruler.HLStyles[(int)AnnPolyRulerObject.AnnPolyRulerObjectHLStyle.TickMarkInterval6].CustomDistance = 5;
+         ruler.HLStyles[(int)AnnPolyRulerObject.AnnPolyRulerObjectHLStyle.TickMarkInterval6].CustomTickFactor = 0.5;
+         ruler.Points.AddRange(new[] { LeadPointD.Create(4.3, 3.7), LeadPointD.Create(5.3, 4.4), LeadPointD.Create(6.1, 3.7) });
+         AnnProtractorObject protractor = new AnnProtractorObject { Stroke = new AnnStroke { Color = "DarkGreen", Width = 2 }, ShowGauge = false, ShowTickMarks = false };
+         protractor.Points.AddRange(new[] { LeadPointD.Create(7.8, 4.4), LeadPointD.Create(6.6, 4.4), LeadPointD.Create(7.2, 3.4) });
          List<AnnObject> objects = new List<AnnObject>
          {
             Box<AnnRectangleObject>(0.2, 0.2, "LightBlue", true),
@@ -76,6 +86,8 @@ static class Program
             stamp,
             note2,
             rollup,
+            ruler,
+            protractor,
             Marks<AnnTextHiliteObject>(0.2, "Yellow", true),
             Marks<AnnTextRedactionObject>(2.2, "Black", false),
             Marks<AnnTextStrikeoutObject>(4.2, null, false),

@@ -118,8 +118,8 @@ namespace Leadtools.Annotations.Rendering
             }
 
             // i starts at 1, so the first tick sits one spacing from the end point. Later
-            // positions are unitDistance times i.
-            for (int i = 1; posOnLine <= pixelsLength; posOnLine = unitDistance * (++i))
+            // positions are tickMarkPixelDistance times i.
+            for (int i = 1; posOnLine <= pixelsLength; posOnLine = tickMarkPixelDistance * (++i))
             {
                double modifier = 1;
                // Modifier 1 means a full-length tick. Without a skip pattern, every tick is full
@@ -206,7 +206,9 @@ namespace Leadtools.Annotations.Rendering
       /// <param name="operations">The operations.</param>
       protected virtual void DrawLengthText(AnnContainerMapper mapper, AnnLabel label, AnnFixedStateOperations operations)
       {
-
+         using (Font font = AnnRendererUtils.CreateFont(mapper.FontFromContainerCoordinates(label.Font)))
+         using (Brush brush = AnnRendererUtils.CreateBrush(label.Foreground))
+            operations.Graphics.DrawString(label.Text, font, brush, (float)label.Position.X, (float)label.Position.Y);
       }
 
       /// <summary>
@@ -214,12 +216,45 @@ namespace Leadtools.Annotations.Rendering
       /// </summary>
       internal virtual bool CanRenderTicks() { return true; }
 
+      /// <summary>
+      /// Sets the stroke's width in pixels.
+      /// </summary>
       internal void ConfigureStroke(AnnStroke stroke, double thickness)
       {
+         stroke.Width = thickness;
       }
 
+      /// <summary>
+      /// Draws the polyline, then for each segment the gauge and the tick marks, then the total
+      /// length in the ruler's unit near the last point.
+      /// </summary>
       public override void Render(AnnContainerMapper mapper, AnnObject annObject)
       {
+         _annObject = annObject;
+         base.Render(mapper, annObject);
+         AnnPolyRulerObject ruler = (AnnPolyRulerObject)annObject;
+         AnnFixedStateOperations operations = new AnnFixedStateOperations(RenderingEngine.Context);
+         // Gauge and ticks are one pixel thick, in the ruler's colour.
+         AnnStroke stroke = new AnnStroke { Color = ruler.Stroke.Color };
+         ConfigureStroke(stroke, 1);
+         LeadPointD[] points = GetRenderPoints(mapper, annObject);
+         double length = 0;
+         for (int i = 1; i < points.Length; i++)
+         {
+            if (ruler.ShowGauge)
+               DrawGauge(mapper, points[i - 1], points[i], ruler.GaugeLength, stroke, operations);
+            if (ruler.ShowTickMarks && CanRenderTicks())
+               DrawTickMarks(mapper, points[i - 1], points[i], ruler.TickMarksLength, ruler.MeasurementUnit, stroke, operations);
+            length += operations.Graphics.Distance(points[i - 1], points[i]);
+         }
+         AnnLabel label;
+         if (ruler.Labels.TryGetValue("RulerLength", out label))
+         {
+            double units = new AnnUnitConverter((AnnLinearUnit)mapper.UnitsOfMeasure, (AnnLinearUnit)ruler.MeasurementUnit).Convert(mapper.ULengthFromP(LeadLengthD.Create(length, length), operations).Value);
+            label.Text = Math.Round(units, ruler.Precision) + " " + ruler.UnitsAbbreviation[ruler.MeasurementUnit];
+            label.Position = points[points.Length - 1];
+            DrawLengthText(mapper, label, operations);
+         }
       }
    }
 }

@@ -1,6 +1,7 @@
 using System.Drawing.Drawing2D;
 using Leadtools.Annotations.Core;
 using System;
+using System.Drawing;
 using System.Text;
 using System.Collections.Generic;
 
@@ -18,9 +19,25 @@ namespace Leadtools.Annotations.Rendering
       {
       }
 
+      /// <summary>
+      /// The turn from the first arm's direction to the second's (both in radians) in unit:
+      /// the smaller one when acute, else the reflex one; positive when it runs clockwise.
+      /// </summary>
       private static double ComputeAngle(double angle1, double angle2, bool acute, AnnAngularUnit unit)
       {
-         return 0;
+         double turn = Math.IEEERemainder(angle2 - angle1, 2 * Math.PI);
+         if (!acute)
+            turn -= Math.Sign(turn) * 2 * Math.PI;
+         return AnnUnitConverter.Convert(turn, AnnAngularUnit.Radian, unit);
+      }
+
+      /// <summary>
+      /// The direction in radians of the bisector of the arms whose directions are given in unit.
+      /// </summary>
+      private static double GetBisector(double angle1, double angle2, bool acute, AnnAngularUnit unit)
+      {
+         double first = AnnUnitConverter.Convert(angle1, unit, AnnAngularUnit.Radian);
+         return first + ComputeAngle(first, AnnUnitConverter.Convert(angle2, unit, AnnAngularUnit.Radian), acute, AnnAngularUnit.Radian) / 2;
       }
 
       /// <summary>Gets the angle text.</summary>
@@ -93,9 +110,16 @@ namespace Leadtools.Annotations.Rendering
          return angleText;
       }
 
+      /// <summary>
+      /// The quadrant the bisector points into: 0 right and down, 1 left and down, 2 left and up,
+      /// 3 right and up.
+      /// </summary>
       private int GetTextQuadrant(LeadPointD firstPoint, LeadPointD centerPoint, LeadPointD secondPoint, double angle1, double angle2, bool acute, AnnAngularUnit unit)
       {
-         return 0;
+         double bisector = GetBisector(angle1, angle2, acute, unit);
+         if (Math.Cos(bisector) >= 0)
+            return Math.Sin(bisector) >= 0 ? 0 : 3;
+         return Math.Sin(bisector) >= 0 ? 1 : 2;
       }
 
       /// <summary>Gets the start point for the text.</summary>
@@ -111,7 +135,10 @@ namespace Leadtools.Annotations.Rendering
       /// <returns>A <see cref="LeadPointD"/> that is at the center of where the text will be rendered, meaning that it should be translated by half its size (width and height) before rendering.</returns>
       public LeadPointD GetPoint(LeadSizeD size, LeadPointD firstPoint, LeadPointD centerPoint, LeadPointD secondPoint, double angle1, double angle2, bool acute, double arcRadius, AnnAngularUnit unit)
       {
-         return default(LeadPointD);
+         // The text touches the arc on its bisector with the corner nearest the centre.
+         double bisector = GetBisector(angle1, angle2, acute, unit);
+         int quadrant = GetTextQuadrant(firstPoint, centerPoint, secondPoint, angle1, angle2, acute, unit);
+         return LeadPointD.Create(centerPoint.X + arcRadius * Math.Cos(bisector) + (quadrant == 0 || quadrant == 3 ? 1 : -1) * size.Width / 2, centerPoint.Y + arcRadius * Math.Sin(bisector) + (quadrant < 2 ? 1 : -1) * size.Height / 2);
       }
 
       /// <summary>Draws the arc.</summary>
@@ -124,6 +151,9 @@ namespace Leadtools.Annotations.Rendering
       /// <param name="operations">The operations.</param>
       protected virtual void DrawArc(AnnContainerMapper mapper, LeadPointD center, double startAngle, double sweepAngle, LeadLengthD radius, AnnStroke stroke, AnnFixedStateOperations operations)
       {
+         double pixels = mapper.PixelsFromU(radius, operations).Value;
+         using (Pen pen = AnnRendererUtils.CreatePen(stroke))
+            operations.Graphics.DrawArc(pen, (float)(center.X - pixels), (float)(center.Y - pixels), (float)(2 * pixels), (float)(2 * pixels), (float)startAngle, (float)sweepAngle);
       }
 
       /// <summary>Draws the angle text.</summary>
@@ -132,10 +162,28 @@ namespace Leadtools.Annotations.Rendering
       /// <param name="operations">The operations.</param>
       public virtual void DrawAngleText(AnnContainerMapper mapper, AnnLabel label, AnnFixedStateOperations operations)
       {
+         DrawLengthText(mapper, label, operations);
       }
 
+      /// <summary>
+      /// Draws the arms through the ruler, the arc between them and the angle text beside it.
+      /// </summary>
       public override void Render(AnnContainerMapper mapper, AnnObject annObject)
       {
+         base.Render(mapper, annObject);
+         AnnProtractorObject protractor = (AnnProtractorObject)annObject;
+         AnnFixedStateOperations operations = new AnnFixedStateOperations(RenderingEngine.Context);
+         LeadPointD[] points = GetRenderPoints(mapper, annObject);
+         double angle1 = operations.Graphics.AngleFromAxis(points[1], points[0]), angle2 = operations.Graphics.AngleFromAxis(points[1], points[2]);
+         DrawArc(mapper, points[1], AnnUnitConverter.Convert(angle1, AnnAngularUnit.Radian, AnnAngularUnit.Degree), ComputeAngle(angle1, angle2, protractor.Acute, AnnAngularUnit.Degree), protractor.ArcRadius, protractor.Stroke, operations);
+         AnnLabel label = protractor.Labels["ProtractorAngle"];
+         label.Text = GetAngleText(Math.Abs(ComputeAngle(angle1, angle2, protractor.Acute, AnnAngularUnit.Radian)), protractor.AnglePrecision, protractor.AngularUnit, protractor.AngularUnitsAbbreviation);
+         SizeF size;
+         using (Font font = AnnRendererUtils.CreateFont(mapper.FontFromContainerCoordinates(label.Font)))
+            size = operations.Graphics.MeasureString(label.Text, font);
+         LeadPointD center = GetPoint(LeadSizeD.Create(size.Width, size.Height), points[0], points[1], points[2], angle1, angle2, protractor.Acute, mapper.PixelsFromU(protractor.ArcRadius, operations).Value, AnnAngularUnit.Radian);
+         label.Position = LeadPointD.Create(center.X - size.Width / 2, center.Y - size.Height / 2);
+         DrawAngleText(mapper, label, operations);
       }
    }
 }

@@ -33,6 +33,14 @@ namespace Leadtools.Annotations.Rendering
       }
 
       /// <summary>
+      /// A GDI+ font of the family and size in points.
+      /// </summary>
+      public static Font CreateFont(AnnFont font)
+      {
+         return new Font(font.FontFamilyName, (float)font.FontSize);
+      }
+
+      /// <summary>
       /// A pen of the stroke's colour and width in pixels.
       /// </summary>
       public static Pen CreatePen(AnnStroke stroke)

@@ -56,7 +56,7 @@ namespace Leadtools.Annotations.Rendering
       internal virtual LeadSizeD GetTextSize(Graphics g, AnnContainerMapper mapper, string text, AnnFont textFont, AnnFixedStateOperations operations, LeadSizeD layoutArea, StringFormat format)
       {
          AnnFont annFont = mapper != null ? mapper.FontFromContainerCoordinates(textFont) : textFont;
-         using (Font font = new Font(annFont.FontFamilyName, (float)annFont.FontSize))
+         using (Font font = AnnRendererUtils.CreateFont(annFont))
          {
             SizeF size = g.MeasureString(text, font, new SizeF((float)layoutArea.Width, (float)layoutArea.Height), format);
             return LeadSizeD.Create(size.Width, size.Height);
@@ -130,7 +130,7 @@ namespace Leadtools.Annotations.Rendering
          AnnFont annFont = mapper.FontFromContainerCoordinates(textObject.Font);
          Graphics graphics = RenderingEngine.Context;
          using (StringFormat format = CreateStringFormat(textObject))
-         using (Font font = new Font(annFont.FontFamilyName, (float)annFont.FontSize))
+         using (Font font = AnnRendererUtils.CreateFont(annFont))
          using (Brush brush = AnnRendererUtils.CreateBrush(textObject.TextForeground))
          {
             string[] lines = (format.FormatFlags & StringFormatFlags.NoWrap) != 0 ? new[] { textObject.Text } : GetWrappedLines(textObject.Text, layoutRect, annFont, RenderingEngine, textObject, mapper);

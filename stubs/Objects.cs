@@ -22,6 +22,10 @@ namespace Leadtools.Annotations.Core
 
    public class AnnLabel
    {
+      public string Text { get; set; }
+      public LeadPointD Position { get; set; }
+      public AnnFont Font { get; set; } = new AnnFont { FontFamilyName = "DejaVu Sans", FontSize = 10 };
+      public AnnBrush Foreground { get; set; } = new AnnBrush { Color = "Black" };
    }
 
    public class AnnThickness
@@ -119,5 +123,37 @@ namespace Leadtools.Annotations.Core
    public class AnnPolyRulerObject : AnnObject
    {
       public enum AnnPolyRulerObjectHLStyle { AlternateColorTickMarks, ColorTickMarks, TickMarkInterval4, TickMarkInterval5, TickMarkInterval6, TickMarkInterval7 }
+
+      public AnnPolyRulerObject()
+      {
+         foreach (object style in System.Enum.GetValues(typeof(AnnPolyRulerObjectHLStyle)))
+            HLStyles.Add(new AnnHLStyle());
+         Labels["RulerLength"] = new AnnLabel();
+      }
+
+      public Dictionary<string, AnnLabel> Labels { get; } = new Dictionary<string, AnnLabel>();
+      public AnnUnit MeasurementUnit { get; set; }
+      public Dictionary<AnnUnit, string> UnitsAbbreviation { get; } = new Dictionary<AnnUnit, string> { { AnnUnit.Inch, "in" }, { AnnUnit.Millimeter, "mm" }, { AnnUnit.Centimeter, "cm" }, { AnnUnit.Point, "pt" } };
+      public int Precision { get; set; } = 2;
+      // Value: half a tick's length in pixels; Width: the spacing of the ticks in container units.
+      public LeadLengthD TickMarksLength { get; set; } = LeadLengthD.Create(4, 0.1);
+      public LeadLengthD GaugeLength { get; set; } = LeadLengthD.Create(0.05, 0.05);
+      public bool ShowGauge { get; set; } = true;
+      public bool ShowTickMarks { get; set; } = true;
+   }
+
+   public class AnnProtractorObject : AnnPolyRulerObject
+   {
+      public AnnProtractorObject()
+      {
+         Labels.Clear();
+         Labels["ProtractorAngle"] = new AnnLabel();
+      }
+
+      public AnnAngularUnit AngularUnit { get; set; }
+      public Dictionary<AnnAngularUnit, string> AngularUnitsAbbreviation { get; } = new Dictionary<AnnAngularUnit, string> { { AnnAngularUnit.Degree, "°" }, { AnnAngularUnit.Radian, " rad" }, { AnnAngularUnit.Grad, " grad" }, { AnnAngularUnit.Minute, "'" }, { AnnAngularUnit.Second, "\"" } };
+      public double AnglePrecision { get; set; }
+      public LeadLengthD ArcRadius { get; set; } = LeadLengthD.Create(0.3, 0.3);
+      public bool Acute { get; set; } = true;
    }
 }
