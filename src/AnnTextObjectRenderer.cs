@@ -64,7 +64,7 @@ namespace Leadtools.Annotations.Rendering
       }
 
       /// <summary>
-      /// The height in pixels of the text in a font already scaled to pixels.
+      /// The height in pixels of the text in a font already scaled by the mapper.
       /// </summary>
       private int GetTextHeight(string text, AnnFont font, AnnRenderingEngine engine)
       {
