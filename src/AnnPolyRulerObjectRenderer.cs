@@ -158,7 +158,7 @@ namespace Leadtools.Annotations.Rendering
                };
 
                // A new pen per tick, disposed after each line.
-               using (Pen pen = new Pen(new SolidBrush(ConvertToGdiPlusColor(stroke.Color)), (float)stroke.Width))
+               using (Pen pen = new Pen(ConvertToGdiPlusColor(stroke.Color), (float)stroke.Width))
                {
                   operations.Graphics.DrawLine(pen, tickMarkPoints[0], tickMarkPoints[1]);
                }

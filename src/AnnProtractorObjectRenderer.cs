@@ -88,9 +88,11 @@ namespace Leadtools.Annotations.Rendering
 
          if (unit == AnnAngularUnit.Dms)
          {
-            // The angle is converted to degrees first, then split below into whole 60s and a
-            // remainder.
-            double seconds = angle != 0.0 ? AnnUnitConverter.Convert(angle, AnnAngularUnit.Radian, AnnAngularUnit.Degree) : 0;
+            // The angle is converted to seconds rounded to one decimal, then split below into
+            // whole degrees, whole minutes and the seconds left.
+            double seconds = angle != 0.0 ? Math.Round(AnnUnitConverter.Convert(angle, AnnAngularUnit.Radian, AnnAngularUnit.Second), 1) : 0;
+            double degrees = Math.Floor(seconds / 3600.0);
+            seconds -= degrees * 3600.0;
 
             double minutes = 0;
             // Below 60 the minutes stay 0. For example, 135.4 gives 2 minutes and 15.4 seconds.
@@ -103,8 +105,8 @@ namespace Leadtools.Annotations.Rendering
                seconds -= minutes * 60.0;
             }
             string roundString = seconds.ToString("f1");
-            // The dictionary must hold both Minute and Second entries.
-            angleText = minutes + unitsAbbreviation[AnnAngularUnit.Minute] + Convert.ToDouble(roundString) + unitsAbbreviation[AnnAngularUnit.Second];
+            // The dictionary must hold Degree, Minute and Second entries.
+            angleText = degrees + unitsAbbreviation[AnnAngularUnit.Degree] + minutes + unitsAbbreviation[AnnAngularUnit.Minute] + Convert.ToDouble(roundString) + unitsAbbreviation[AnnAngularUnit.Second];
          }
 
          return angleText;

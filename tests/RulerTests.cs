@@ -83,7 +83,8 @@ public class RulerTests
    {
       Dictionary<AnnAngularUnit, string> abbreviations = new AnnProtractorObject().AngularUnitsAbbreviation;
       AnnProtractorObjectRenderer renderer = new AnnProtractorObjectRenderer();
-      Assert.Equal("1'30\"", renderer.GetAngleText(System.Math.PI / 2, 0, AnnAngularUnit.Dms, abbreviations));
+      Assert.Equal("90°0'0\"", renderer.GetAngleText(System.Math.PI / 2, 0, AnnAngularUnit.Dms, abbreviations));
+      Assert.Equal("45°30'15.5\"", renderer.GetAngleText((45 + 30 / 60.0 + 15.5 / 3600) * System.Math.PI / 180, 0, AnnAngularUnit.Dms, abbreviations));
       Assert.Equal(string.Empty, renderer.GetAngleText(1, 0, AnnAngularUnit.Minute, abbreviations));
    }
 }
