@@ -24,9 +24,9 @@ namespace Leadtools.Annotations.Core
    {
       public AnnContainerMapper(double dpi, double zoom) { Dpi = dpi; Zoom = zoom; }
 
-      public double Dpi { get; set; }
-      public double Zoom { get; set; }
-      public AnnUnit UnitsOfMeasure { get; set; }
+      public double Dpi { get; }
+      public double Zoom { get; }
+      public AnnUnit UnitsOfMeasure { get; }
 
       // Pixels per container unit.
       double Scale { get { return new AnnUnitConverter((AnnLinearUnit)UnitsOfMeasure, AnnLinearUnit.Inch).Convert(1) * Dpi * Zoom; } }
