@@ -35,8 +35,8 @@ static class Program
          engine.Renderers[typeof(AnnMediaObject)] = new AnnMediaObjectRenderer();
          engine.Renderers[typeof(AnnRubberStampObject)] = new AnnRubberStampObjectRenderer();
          engine.Renderers[typeof(AnnStickyNoteObject)] = new AnnStickyNoteObjectRenderer();
-         AnnStickyNoteObject note = new AnnStickyNoteObject { Fill = new AnnBrush { Color = "Yellow" }, Stroke = new AnnStroke { Color = "Black", Width = 1 }, IsSelected = true };
-         note.Points.Add(LeadPointD.Create(0.2, 1.5));
+         AnnStickyNoteObject stickyNote = new AnnStickyNoteObject { Fill = new AnnBrush { Color = "Yellow" }, Stroke = new AnnStroke { Color = "Black", Width = 1 }, IsSelected = true };
+         stickyNote.Points.Add(LeadPointD.Create(0.2, 1.5));
          engine.Renderers[typeof(AnnTextObject)] = new AnnTextObjectRenderer();
          engine.Renderers[typeof(AnnTextPointerObject)] = new AnnTextPointerObjectRenderer();
          engine.Renderers[typeof(AnnStampObject)] = new AnnStampObjectRenderer();
@@ -55,8 +55,8 @@ static class Program
          stamp.Picture = new Bitmap(40, 40);
          using (Graphics picture = Graphics.FromImage(stamp.Picture))
             picture.FillEllipse(Brushes.Red, 0, 0, 40, 40);
-         AnnNoteObject note2 = Box<AnnNoteObject>(2.2, 3.2, "LightYellow");
-         note2.Text = "A note";
+         AnnNoteObject note = Box<AnnNoteObject>(2.2, 3.2, "LightYellow");
+         note.Text = "A note";
          AnnTextRollupObject rollup = Box<AnnTextRollupObject>(4.2, 3.2, "Wheat");
          rollup.Text = "A collapsed rollup keeps one line";
          engine.Renderers[typeof(AnnTextHiliteObject)] = new AnnTextHiliteObjectRenderer();
@@ -79,12 +79,12 @@ static class Program
             Box<AnnEncryptObject>(2.2, 0.2, "#C0C0C0"),
             Box<AnnMediaObject>(4.2, 0.2, "LightGreen"),
             Box<AnnRubberStampObject>(6.2, 0.2, "Orange"),
-            note,
+            stickyNote,
             wrapped,
             rotated,
             pointer,
             stamp,
-            note2,
+            note,
             rollup,
             ruler,
             protractor,
